@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class PartyMaster
+    {
+        public int PartyId { get; set; }
+        public string PartyName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Domain
+{
+    public class RefreshTokenRequest
+    {
+        public string Token { get; set; }
+    }
+}

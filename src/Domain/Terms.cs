@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class Terms
+    {
+        public int TermsId { get; set; }
+        public string Description { get; set; }
+    }
+}

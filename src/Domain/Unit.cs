@@ -1,0 +1,8 @@
+namespace Domain
+{
+    public class Unit
+    {
+        public int UnitId { get; set; }
+        public string UnitName { get; set; }
+    }
+}
