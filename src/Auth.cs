@@ -30,9 +30,7 @@ namespace BusinessImplement
 
         public async Task<Users> UserDetails(RefreshToken response)
         {
-           // The repository method name is spelled this way; it must match the repository
-           // interface.
-           return await _repo.UserDetauils(response); 
+           return await _repo.UserDetails(response); 
         }
 
         public async Task<Users> Login(LoginRequest compreq)

@@ -6,7 +6,7 @@ namespace InterfaceManager.RepositoryInterface
     {
         Task<RefreshToken> RefreshToken(RefreshTokenRequest request);
         Task<ApiResponse<string>> AddToken(RefreshToken refreshTokenEntity);
-        Task<Users> UserDetauils(RefreshToken response);
+        Task<Users> UserDetails(RefreshToken response);
         Task<Users> Login(LoginRequest compreq);
     }
 

@@ -28,7 +28,7 @@ namespace RepositoryImplement
         public Task<Answer> AddToken(RefreshToken refreshTokenEntity) => Insert(refreshTokenEntity, false);
         public Task<RefreshToken> RefreshToken(RefreshTokenRequest request) => Run(db => db.QueryFirstOrDefaultAsync<RefreshToken>(
             "select * from RefreshToken where Token = @Token and Expires > @now", new { request.Token, now = DateTime.UtcNow }));
-        public Task<Users> UserDetauils(RefreshToken response) => Run(db => db.QueryFirstOrDefaultAsync<Users>(
+        public Task<Users> UserDetails(RefreshToken response) => Run(db => db.QueryFirstOrDefaultAsync<Users>(
             "select u.* from Users u join RefreshToken t on t.UserId = u.UserId where t.Token = @Token", response));
 
         public Task<Answer> AddUnit(Unit obj) => Insert(obj);
