@@ -33,9 +33,9 @@ namespace BusinessImplement
            return await _repo.UserDetails(response); 
         }
 
-        public async Task<Users> Login(LoginRequest compreq)
+        public async Task<Users> Login(LoginRequest request)
         {
-           return await _repo.Login(compreq);
+           return await _repo.Login(request);
         }
     }
 }

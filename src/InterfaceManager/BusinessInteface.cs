@@ -7,7 +7,7 @@ namespace InterfaceManager.BusinessInteface
         Task<RefreshToken> RefreshToken(RefreshTokenRequest request);
         Task<ApiResponse<string>> AddToken(RefreshToken refreshTokenEntity);
         Task<Users> UserDetails(RefreshToken response);
-        Task<Users> Login(LoginRequest compreq);
+        Task<Users> Login(LoginRequest request);
     }
 
     public interface IUnit

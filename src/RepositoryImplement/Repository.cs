@@ -23,8 +23,8 @@ namespace RepositoryImplement
             db.Execute(schema.ReadToEnd());
         }
 
-        public Task<Users> Login(LoginRequest compreq) => Run(db => db.QueryFirstOrDefaultAsync<Users>(
-            "select * from Users where UserName = @UserName and Password = @Password", compreq));
+        public Task<Users> Login(LoginRequest request) => Run(db => db.QueryFirstOrDefaultAsync<Users>(
+            "select * from Users where UserName = @UserName and Password = @Password", request));
         public Task<Answer> AddToken(RefreshToken refreshTokenEntity) => Insert(refreshTokenEntity, false);
         public Task<RefreshToken> RefreshToken(RefreshTokenRequest request) => Run(db => db.QueryFirstOrDefaultAsync<RefreshToken>(
             "select * from RefreshToken where Token = @Token and Expires > @now", new { request.Token, now = DateTime.UtcNow }));
